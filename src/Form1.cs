@@ -353,15 +353,15 @@ namespace HaikuNote
         {
             try
             {
-                // 既存テーブルを初期化
-                Dx.Tables.Clear();
-
                 // ＣＳＶファイルから読み込む
-                Dx = CsvToDataSet(CSVfilename);
+                DataSet csvDs = CsvToDataSet(CSVfilename);
 
-                // On a failed read the grid keeps its previous binding.
-                if (Dx != null)
+                // On a failed read the grid and the data keep their previous contents.
+                if (csvDs != null)
                 {
+                    // 既存テーブルを初期化
+                    Dx.Tables.Clear();
+                    Dx = csvDs;
                     // バインドする
                     dataGridView1.DataSource = Dx.Tables[0].DefaultView;
                     AutoSize_GridView();
