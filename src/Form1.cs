@@ -442,7 +442,7 @@ namespace HaikuNote
                 if (Program.mBox2(msg) == true)
                 {
                     // 選択した列を削除
-                    dataGridView1.Rows.Remove(dataGridView1.Rows[pos]);
+                    ((DataRowView)dataGridView1.Rows[pos].DataBoundItem).Delete();
                     AutoSize_GridView();    // 書式を再設定する。
                 }
             }
