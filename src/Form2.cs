@@ -26,7 +26,8 @@ namespace HaikuNote
         {
             DataGridView grid = Program.dRow_x.DataGridView;
             _boxes = new TextBox[grid.Columns.Count];
-            tableLayoutPanel1.RowCount = grid.Columns.Count;
+            // 最後の空き行が余白を受け持ち、項目は上から詰めて並ぶ
+            tableLayoutPanel1.RowCount = grid.Columns.Count + 1;
             for (int i = 0; i < grid.Columns.Count; i++)
             {
                 Label label = new Label();
