@@ -395,7 +395,7 @@ namespace HaikuNote
         {
             // The selected row is stored in Program.dRow_x before Form2 is shown. -1 is passed as
             // the index for a new entry, and the selected index for an edit.
-            Program.dRow_x = dataGridView1.Rows[Get_SelectedRow()];
+            Program.dRow_x = dataGridView1.CurrentRow;
 
             Form2 f2 = new Form2("新規", -1);
             f2.ShowDialog();
@@ -409,6 +409,8 @@ namespace HaikuNote
         // [修正]UPDATE
         private void toolStripLabel2_Click(object sender, EventArgs e)
         {
+            // 行が無い時は修正しない
+            if (dataGridView1.CurrentCell == null) return;
             Program.dRow_x = dataGridView1.Rows[Get_SelectedRow()];
 
             Form2 f2 = new Form2("修正", Get_SelectedRow());

@@ -24,14 +24,15 @@ namespace HaikuNote
         //***********************************************************
         private void Form2_Load(object sender, EventArgs e)
         {
-            DataGridView grid = Program.dRow_x.DataGridView;
-            _boxes = new TextBox[grid.Columns.Count];
+            // 新規の時は選択行が無いこともあるので、項目はデータテーブルから取る
+            DataColumnCollection columns = Program.Dx.Tables[0].Columns;
+            _boxes = new TextBox[columns.Count];
             // 最後の空き行が余白を受け持ち、項目は上から詰めて並ぶ
-            tableLayoutPanel1.RowCount = grid.Columns.Count + 1;
-            for (int i = 0; i < grid.Columns.Count; i++)
+            tableLayoutPanel1.RowCount = columns.Count + 1;
+            for (int i = 0; i < columns.Count; i++)
             {
                 Label label = new Label();
-                label.Text = grid.Columns[i].HeaderText;
+                label.Text = columns[i].ColumnName;
                 label.AutoSize = true;
                 label.Anchor = AnchorStyles.Left;
                 _boxes[i] = new TextBox();

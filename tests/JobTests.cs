@@ -103,20 +103,21 @@ namespace HaikuNote.Tests
         }
 
         [Fact]
-        public void New_OkAddsARowThatSaveWrites_CancelAddsNothing()
+        public void New_OkAddsARowThatSaveWrites_CancelAddsNothing_EvenOnAnEmptyGrid()
         {
             Start(Haiku);
             Answer(Press(DialogResult.Cancel));
             Run("toolStripLabel1_Click");
             Assert.Equal(1, Grid.Rows.Count);
 
-            Answer(Enter(f => { Boxes(f)[0].Text = "5"; Boxes(f)[5].Text = "なのはなや"; }));
+            Answer(Press(DialogResult.Yes), Enter(f => { Boxes(f)[0].Text = "5"; Boxes(f)[5].Text = "なのはなや"; }));
+            Run("toolStripLabel3_Click");
             Run("toolStripLabel1_Click");
-            Assert.Equal(2, Grid.Rows.Count);
-            Assert.Equal("なのはなや", Grid.Rows[1].Cells[5].Value);
+            Assert.Equal(1, Grid.Rows.Count);
+            Assert.Equal("なのはなや", Grid.Rows[0].Cells[5].Value);
             Answer(Press(DialogResult.OK));
             Run("toolStripLabel6_Click");
-            Assert.Contains("\"5\",\"\",\"\",\"\",\"\",\"なのはなや\",\"\"", Read("HaikuNote.csv"));
+            Assert.Equal(Header + "\r\n\"5\",\"\",\"\",\"\",\"\",\"なのはなや\",\"\",\"\",\"\",\"\",\"\",\"\",\"\",\"\",\"\"\r\n", Read("HaikuNote.csv"));
         }
 
         [Fact]
@@ -130,6 +131,10 @@ namespace HaikuNote.Tests
             Assert.Equal("あきのたの", shown);
             Assert.Equal("いろはにほ", Grid.Rows[1].Cells[5].Value);
             Assert.Equal("いろはにほ", Dx.Tables[0].Rows[1][5]);
+
+            Dx.Tables[0].Rows.Clear();
+            Run("toolStripLabel2_Click");   // no row: nothing to edit, and no window
+            Assert.Empty(seen);
         }
 
         [Fact]
