@@ -209,13 +209,14 @@ namespace HaikuNote
             System.Data.DataSet dataSet = new DataSet();
             string dataTableName = "CsvTable";
             dataSet.Tables.Add(dataTableName);
+            TextFieldParser parser = null;
             try
             {
                 //Microsoft.VisualBasic.FileIO.TextFieldParser
                 //テキスト ファイルの選択しているフィールドを読み込むためのメソッドとプロパティが含まれています
                 //注意：使用には参照設定VisualBasicを追加し、Microsoft.VisualBasic.FileIOの名前空間をインポートが必要。
 
-                TextFieldParser parser = new TextFieldParser(csvFileName, Encoding.GetEncoding("Shift_JIS"));
+                parser = new TextFieldParser(csvFileName, Encoding.GetEncoding("Shift_JIS"));
                 parser.TextFieldType = FieldType.Delimited;
                 parser.SetDelimiters(",");
                 // Quoted fields may contain commas, quotes and line breaks and are still read as
@@ -258,13 +259,19 @@ namespace HaikuNote
                     Application.DoEvents(); 
                     recordCount++;
                 }
-                parser.Close();
             }
             catch (Exception e)
             {
                 MessageBox.Show("エラーです！ → " + e.Message, "CsvToDataSet()");
                 // null tells fromCSVfile that the load failed.
                 dataSet = null;
+            }
+            finally
+            {
+                if (parser != null)
+                {
+                    parser.Close();
+                }
             }
             return dataSet;
         }
@@ -1200,6 +1207,7 @@ namespace HaikuNote
                 if(imacurImgBmp!=null)
                 {
                     imacurImgBmp.Save(_dir + _filename, System.Drawing.Imaging.ImageFormat.Gif);
+                    imacurImgBmp.Dispose();
                     return true;
                 }else{
                     return false;
