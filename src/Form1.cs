@@ -132,6 +132,8 @@ namespace HaikuNote
                 for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
                 {
                     System.Data.DataRow dr = dataSet.Tables[0].Rows[i];
+                    // 削除した行は書かない
+                    if (dr.RowState == DataRowState.Deleted) continue;
                     for (int j = 0; j < dataSet.Tables[0].Columns.Count; j++)
                     {
                         if (j != 0)
@@ -259,6 +261,8 @@ namespace HaikuNote
                     Application.DoEvents(); 
                     recordCount++;
                 }
+                // 読み込んだ行は変更なしとする
+                dataSet.AcceptChanges();
             }
             catch (Exception e)
             {

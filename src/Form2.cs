@@ -69,6 +69,8 @@ namespace HaikuNote
                 {
                     Program.dRow_x.Cells[i].Value = _boxes[i].Text;
                 }
+                // 書き戻した値を行に確定する（変更ありとなる）
+                ((DataRowView)Program.dRow_x.DataBoundItem).EndEdit();
             }
             this.DialogResult = DialogResult.OK;
         }

@@ -60,7 +60,7 @@ namespace HaikuNote.Tests
             Assert.Equal(1, rows);
             Assert.Equal("1234", Dx.Tables[0].Rows[0][0]);
             Assert.Equal("(選択行)：1行目", status);
-            Assert.Contains("データの変更を保存しますか？", seen[3]);
+            Assert.Equal(3, seen.Count);    // nothing changed, so closing does not ask to save
         }
 
         [Fact]
@@ -236,11 +236,12 @@ namespace HaikuNote.Tests
         public void Exit_AsksToSaveTheChanges_YesSaves()
         {
             Start(Haiku);
-            Answer(Press(DialogResult.Yes), Press(DialogResult.OK));
+            Answer(Enter(f => Boxes(f)[5].Text = "いろはにほ"), Press(DialogResult.Yes), Press(DialogResult.OK));
+            Run("toolStripLabel2_Click");
             Run("toolStripLabel8_Click");
             Assert.True(form.IsDisposed);
             Assert.Contains("データの変更を保存しますか？", seen[0]);
-            Assert.Equal(Header + "\r\n" + Haiku + "\r\n", Read("HaikuNote.csv"));
+            Assert.Equal(Header + "\r\n" + Haiku.Replace("ふるいけや", "いろはにほ") + "\r\n", Read("HaikuNote.csv"));
         }
 
         //***********************************************************
