@@ -630,7 +630,7 @@ namespace HaikuNote
                 sb.Append("<tr>\r\n");
                 foreach (System.Data.DataColumn col in dt.Columns)
                 {
-                    sb.Append("<td>" + col.ColumnName + "</td>\r\n");
+                    sb.Append("<td>" + Html_Escape(col.ColumnName) + "</td>\r\n");
                 }
                 sb.Append("</tr>\r\n");
 
@@ -647,7 +647,7 @@ namespace HaikuNote
                         Type t2 = rdata.Cells[j].Value.GetType();
                         if (s2.Length > 0)
                         {
-                            sb.Append("<td>" + s2 + "</td>\r\n");
+                            sb.Append("<td>" + Html_Escape(s2) + "</td>\r\n");
                         }
                         else
                         {
@@ -754,6 +754,14 @@ namespace HaikuNote
         }
 
         //****************************************************
+        // HTMLの特殊文字を文字参照に置き換える。
+        //****************************************************
+        private String Html_Escape(String data)
+        {
+            return data.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
+        }
+
+        //****************************************************
         // 引数の文字を一文字づつ改行する。
         //****************************************************
         private String BR_SetString(String data)
@@ -763,7 +771,7 @@ namespace HaikuNote
             // "あ<BR>い<BR>う<BR>". An empty string returns null.
             for (int i = 0; i < data.Length; i++)
             {
-                renda += data.Substring(i, 1) + "<BR>";
+                renda += Html_Escape(data.Substring(i, 1)) + "<BR>";
             }
             return renda;
         }
@@ -797,7 +805,7 @@ namespace HaikuNote
                 sb.Append("<HEAD>\r\n");
                 sb.Append("<META http-equiv=\"Content-Type\" content=\"text/html; charset=Shift_JIS\">\r\n");
                 sb.Append("<TITLE>");
-                sb.Append("短冊(" + mjusy + ")");
+                sb.Append("短冊(" + Html_Escape(mjusy) + ")");
                 sb.Append("</TITLE>\r\n");
                 sb.Append("</HEAD>\r\n");
                 sb.Append("<BODY><CENTER>\r\n");	// 中央
@@ -896,7 +904,7 @@ namespace HaikuNote
                 sb.Append("<HEAD>\r\n");
                 sb.Append("<META http-equiv=\"Content-Type\" content=\"text/html; charset=Shift_JIS\">\r\n");
                 sb.Append("<TITLE>");
-                sb.Append("色紙(" + mjusy + ")");
+                sb.Append("色紙(" + Html_Escape(mjusy) + ")");
                 sb.Append("</TITLE>\r\n");
                 sb.Append("</HEAD>\r\n");
                 sb.Append("<BODY><CENTER>\r\n");	// 中央
