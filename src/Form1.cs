@@ -404,6 +404,8 @@ namespace HaikuNote
         // [新規]UPDATE
         private void toolStripLabel1_Click(object sender, EventArgs e)
         {
+            // データが読めていない時は項目も無いので追加しない
+            if (Program.Dx.Tables.Count == 0) return;
             // The selected row is stored in Program.dRow_x before Form2 is shown. -1 is passed as
             // the index for a new entry, and the selected index for an edit.
             Program.dRow_x = dataGridView1.CurrentRow;

@@ -121,6 +121,14 @@ namespace HaikuNote.Tests
         }
 
         [Fact]
+        public void New_AfterAStartOnAFileThatFailsToLoad_OpensNothing()
+        {
+            Start(Haiku + ",\"16\"");
+            Run("toolStripLabel1_Click");
+            Assert.Empty(seen);
+        }
+
+        [Fact]
         public void Edit_ShowsTheSelectedRowAndWritesTheChangeIntoIt()
         {
             Start(Haiku, Tanka);
