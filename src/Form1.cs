@@ -792,13 +792,13 @@ namespace HaikuNote
                 // dpos is a grid index, so the strip follows the sorted view. Cell indexes follow
                 // the default header: 0 句番号, 3 種別, 5 to 9 the five lines, 10 詠み人.
                 DataGridViewRow rdata = dataGridView1.Rows[dpos];	// カレントの指定行を取得する。
-                string mjusy = rdata.Cells[0].Value.ToString();
+                string hkno = rdata.Cells[0].Value.ToString();
                 string hkshu = rdata.Cells[3].Value.ToString();
-                string hkb5_m = rdata.Cells[5].Value.ToString();
-                string hkb5_q = rdata.Cells[6].Value.ToString();
-                string hkb5_t = rdata.Cells[7].Value.ToString();
-                string hkb5_7 = rdata.Cells[8].Value.ToString();
-                string hkb5_8 = rdata.Cells[9].Value.ToString();
+                string hkb5_1 = rdata.Cells[5].Value.ToString();
+                string hkb5_2 = rdata.Cells[6].Value.ToString();
+                string hkb5_3 = rdata.Cells[7].Value.ToString();
+                string hkb5_4 = rdata.Cells[8].Value.ToString();
+                string hkb5_5 = rdata.Cells[9].Value.ToString();
                 string hkman = rdata.Cells[10].Value.ToString();
 
                 //タイトル＋ヘッダー
@@ -807,7 +807,7 @@ namespace HaikuNote
                 sb.Append("<HEAD>\r\n");
                 sb.Append("<META http-equiv=\"Content-Type\" content=\"text/html; charset=Shift_JIS\">\r\n");
                 sb.Append("<TITLE>");
-                sb.Append("短冊(" + Html_Escape(mjusy) + ")");
+                sb.Append("短冊(" + Html_Escape(hkno) + ")");
                 sb.Append("</TITLE>\r\n");
                 sb.Append("</HEAD>\r\n");
                 sb.Append("<BODY><CENTER>\r\n");	// 中央
@@ -834,17 +834,17 @@ namespace HaikuNote
                     // Three breaks start the fourth and fifth lines lower than the first three.
                     // One break separates the two lines.
                     sb.Append(BR_Space(3));
-                    sb.Append(BR_SetString(hkb5_7));
+                    sb.Append(BR_SetString(hkb5_4));
                     sb.Append(BR_Space(1));
-                    sb.Append(BR_SetString(hkb5_8));
+                    sb.Append(BR_SetString(hkb5_5));
                     sb.Append("</H1></td>\r\n");
                 }
                 sb.Append("<td align=\"center\"><H1>");
-                sb.Append(BR_SetString(hkb5_m));
+                sb.Append(BR_SetString(hkb5_1));
                 sb.Append(BR_Space(1));
-                sb.Append(BR_SetString(hkb5_q));
+                sb.Append(BR_SetString(hkb5_2));
                 sb.Append(BR_Space(1));
-                sb.Append(BR_SetString(hkb5_t));
+                sb.Append(BR_SetString(hkb5_3));
                 sb.Append("</H1></td>\r\n");
                 sb.Append("</tr>\r\n");
                 sb.Append("<tr><th colspan=\"3\"><img src=\"短冊下.gif\" alt=\"\"></th></tr>\r\n");
@@ -891,13 +891,13 @@ namespace HaikuNote
                 // Cell indexes match those used for the tanzaku: 0 句番号, 3 種別, 5 to 9 the five
                 // lines, 10 詠み人.
                 DataGridViewRow rdata = dataGridView1.Rows[dpos];	// カレントの指定行を取得する。
-                string mjusy = rdata.Cells[0].Value.ToString();
+                string hkno = rdata.Cells[0].Value.ToString();
                 string hkshu = rdata.Cells[3].Value.ToString();
-                string hkb5_m = rdata.Cells[5].Value.ToString();
-                string hkb5_q = rdata.Cells[6].Value.ToString();
-                string hkb5_t = rdata.Cells[7].Value.ToString();
-                string hkb5_7 = rdata.Cells[8].Value.ToString();
-                string hkb5_8 = rdata.Cells[9].Value.ToString();
+                string hkb5_1 = rdata.Cells[5].Value.ToString();
+                string hkb5_2 = rdata.Cells[6].Value.ToString();
+                string hkb5_3 = rdata.Cells[7].Value.ToString();
+                string hkb5_4 = rdata.Cells[8].Value.ToString();
+                string hkb5_5 = rdata.Cells[9].Value.ToString();
                 string hkman = rdata.Cells[10].Value.ToString();
 
                 //タイトル＋ヘッダー
@@ -906,7 +906,7 @@ namespace HaikuNote
                 sb.Append("<HEAD>\r\n");
                 sb.Append("<META http-equiv=\"Content-Type\" content=\"text/html; charset=Shift_JIS\">\r\n");
                 sb.Append("<TITLE>");
-                sb.Append("色紙(" + Html_Escape(mjusy) + ")");
+                sb.Append("色紙(" + Html_Escape(hkno) + ")");
                 sb.Append("</TITLE>\r\n");
                 sb.Append("</HEAD>\r\n");
                 sb.Append("<BODY><CENTER>\r\n");	// 中央
@@ -933,12 +933,12 @@ namespace HaikuNote
                 {
                     sb.Append("<td valign=\"top\"><H1>");
                     sb.Append(BR_Space(2));
-                    sb.Append(BR_SetString(hkb5_8));
+                    sb.Append(BR_SetString(hkb5_5));
                     sb.Append("</H1></td>\r\n");
                     sb.Append("<td valign=\"top\"><pre>　</pre></td>\r\n");
                     sb.Append("<td valign=\"top\"><H1>");
                     sb.Append(BR_Space(2));
-                    sb.Append(BR_SetString(hkb5_7));
+                    sb.Append(BR_SetString(hkb5_4));
                     sb.Append("</H1></td>\r\n");
                     sb.Append("<td valign=\"top\"><pre>　</pre></td>\r\n");
                 }
@@ -951,17 +951,17 @@ namespace HaikuNote
                 }
                 sb.Append("<td valign=\"top\"><H1>");
                 sb.Append(BR_Space(2));
-                sb.Append(BR_SetString(hkb5_t));
+                sb.Append(BR_SetString(hkb5_3));
                 sb.Append("</H1></td>\r\n");
                 sb.Append("<td valign=\"top\"><pre>　</pre></td>\r\n");
                 sb.Append("<td valign=\"top\"><H1>");
                 sb.Append(BR_Space(2));
-                sb.Append(BR_SetString(hkb5_q));
+                sb.Append(BR_SetString(hkb5_2));
                 sb.Append("</H1></td>\r\n");
                 sb.Append("<td valign=\"top\"><pre>　</pre></td>\r\n");
                 sb.Append("<td valign=\"top\"><H1>");
                 sb.Append(BR_Space(2));
-                sb.Append(BR_SetString(hkb5_m));
+                sb.Append(BR_SetString(hkb5_1));
                 sb.Append("</H1></td>\r\n");
                 sb.Append("<td valign=\"top\"><pre>　</pre></td>\r\n");
                 sb.Append("<td valign=\"top\"><pre>　</pre></td>\r\n");
