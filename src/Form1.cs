@@ -606,7 +606,7 @@ namespace HaikuNote
         //***********************************************************
         // ＤＢ をＨＴＭＬ形式のファイルに保存する。                *
         //***********************************************************
-        private bool DataSetToHTML(DataSet dataSet, string CsvFileName)
+        private bool DataSetToHTML(DataSet dataSet, string HtmlFileName)
         {
             StringBuilder sb = new StringBuilder();
             System.Data.DataTable dt = dataSet.Tables[0];
@@ -667,7 +667,7 @@ namespace HaikuNote
                 sb.Append("</HTML>\r\n");
 
                 //ＨＴＭＬファイルを開く。(true:追記, false:新規）
-                sw = new StreamWriter(CsvFileName, false, Encoding.GetEncoding("shift-jis"));
+                sw = new StreamWriter(HtmlFileName, false, Encoding.GetEncoding("shift-jis"));
                 sw.Write(sb.ToString());
                 sw.Flush();
             }
@@ -781,7 +781,7 @@ namespace HaikuNote
         //***********************************************************
         // ＤＢ から短冊用データを作成し出力する。                  *
         //***********************************************************
-        private bool DataSetToTANZAKU(int dpos, DataSet dataSet, string CsvFileName)
+        private bool DataSetToTANZAKU(int dpos, DataSet dataSet, string HtmlFileName)
         {
             StringBuilder sb = new StringBuilder();
             StreamWriter sw = null;
@@ -857,7 +857,7 @@ namespace HaikuNote
                 sb.Append("</HTML>\r\n");
 
                 //ＨＴＭＬファイルを開く。(true:追記, false:新規）
-                sw = new StreamWriter(CsvFileName, false, Encoding.GetEncoding("shift-jis"));
+                sw = new StreamWriter(HtmlFileName, false, Encoding.GetEncoding("shift-jis"));
                 sw.Write(sb.ToString());
                 sw.Flush();
             }
@@ -880,7 +880,7 @@ namespace HaikuNote
         //***********************************************************
         // ＤＢ から色紙用データを作成し出力する。                  *
         //***********************************************************
-        private bool DataSetToSHIKISHI(int dpos, DataSet dataSet, string CsvFileName)
+        private bool DataSetToSHIKISHI(int dpos, DataSet dataSet, string HtmlFileName)
         {
             StringBuilder sb = new StringBuilder();
             StreamWriter sw = null;
@@ -980,7 +980,7 @@ namespace HaikuNote
                 sb.Append("</HTML>\r\n");
 
                 //ＨＴＭＬファイルを開く。(true:追記, false:新規）
-                sw = new StreamWriter(CsvFileName, false, Encoding.GetEncoding("shift-jis"));
+                sw = new StreamWriter(HtmlFileName, false, Encoding.GetEncoding("shift-jis"));
                 sw.Write(sb.ToString());
                 sw.Flush();
             }
