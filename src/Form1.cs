@@ -645,8 +645,6 @@ namespace HaikuNote
                     {
                         // Empty cells get a full-width space so the bordered cell is still drawn.
                         string s2 = rdata.Cells[j].Value.ToString();
-
-                        Type t2 = rdata.Cells[j].Value.GetType();
                         if (s2.Length > 0)
                         {
                             sb.Append("<td>" + Html_Escape(s2) + "</td>\r\n");
