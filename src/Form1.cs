@@ -1211,15 +1211,15 @@ namespace HaikuNote
         {
             try
             {
-                Bitmap imacurImgBmp;
+                Bitmap imgBmp;
 
                 // The image is loaded from the working directory and re-encoded as GIF rather than
                 // copied byte for byte.
-                imacurImgBmp = new Bitmap(_filename);
-                if(imacurImgBmp!=null)
+                imgBmp = new Bitmap(_filename);
+                if(imgBmp!=null)
                 {
-                    imacurImgBmp.Save(_dir + _filename, System.Drawing.Imaging.ImageFormat.Gif);
-                    imacurImgBmp.Dispose();
+                    imgBmp.Save(_dir + _filename, System.Drawing.Imaging.ImageFormat.Gif);
+                    imgBmp.Dispose();
                     return true;
                 }else{
                     return false;
