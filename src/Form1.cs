@@ -1066,7 +1066,7 @@ namespace HaikuNote
         //***********************************************
         private string DataFile_FolderGet()
         {
-            string dataFolder_pass;
+            string dataFolder_path;
             // Backslashes on both sides, because the Personal folder path has no trailing
             // separator and file names are appended directly. The result looks like
             // ...\Documents\HaikuNote\.
@@ -1076,14 +1076,14 @@ namespace HaikuNote
             try
             {
                 // ログインユーザーフォルダ(マイドキュメント)
-                dataFolder_pass = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-                dataFile_folder = dataFolder_pass + dataFolder_name; //Save Folder
+                dataFolder_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+                dataFile_folder = dataFolder_path + dataFolder_name; //Save Folder
                 
                 // フォルダが存在しない場合
                 if (System.IO.Directory.Exists(dataFile_folder) == false)
                 {
                     // 確認表示
-                    if (MessageBox.Show(dataFolder_pass + "の下に" + "\r\n" + dataFolder_name.Replace(@"\","")
+                    if (MessageBox.Show(dataFolder_path + "の下に" + "\r\n" + dataFolder_name.Replace(@"\","")
                                          + "フォルダーを作成しますか？",
                                          Application.ProductName,
                                          MessageBoxButtons.YesNo) == DialogResult.Yes)
