@@ -52,7 +52,7 @@ namespace HaikuNote
             }
 
             // 資材ファイルの複写
-            Copy_ImegeData();     // 画像コンテンツのコピー
+            Copy_ImageData();     // 画像コンテンツのコピー
             Copy_TextData();      // HTMLファイルのコピー
 
             // データファイルのオープン
@@ -1178,7 +1178,7 @@ namespace HaikuNote
         //********************************
         // 画像ファイルの複写
         //********************************
-        private bool Copy_ImegeData()
+        private bool Copy_ImageData()
         {
             string[] filenames = new string[] { "短冊上.GIF", "短冊下.GIF", "色紙用.GIF" };
             bool ret = true;
