@@ -478,7 +478,7 @@ namespace HaikuNote
             f4.Dispose();
 
             // A null search text means Form4 was cancelled.
-            if (Program._Serch == null)
+            if (Program._Search == null)
             {
                 // キャンセルの時
                 return;
@@ -491,7 +491,7 @@ namespace HaikuNote
                     s = dataGridView1.Rows[i].Cells[j].Value.ToString();
                     // Culture-sensitive, case-sensitive substring match. An empty search string
                     // matches every cell.
-                    if (s.IndexOf(Program._Serch) >= 0)
+                    if (s.IndexOf(Program._Search) >= 0)
                     {
                         dataGridView1.Rows[i].Cells[j].Style.ForeColor = Color.Red;
                         // Counts matching cells, so one row can add more than one.
@@ -509,12 +509,12 @@ namespace HaikuNote
             }
             if (cnt > 0)
             {
-                MessageBox.Show("「" + Program._Serch + "」が含まれる列が" + cnt + "列見つかりました！"
+                MessageBox.Show("「" + Program._Search + "」が含まれる列が" + cnt + "列見つかりました！"
                  + "\r\n" + "対象セルの文字列を赤文字で表示しました。", "検索終了");
             }
             else
             {
-                MessageBox.Show("「" + Program._Serch + "」が含まれる列がありませんでした。", "検索終了");
+                MessageBox.Show("「" + Program._Search + "」が含まれる列がありませんでした。", "検索終了");
             }
         }
 

@@ -11,7 +11,7 @@ namespace HaikuNote
         public Form4()
         {
             InitializeComponent();
-            Program._Serch = null;
+            Program._Search = null;
         }
 
         //***********************************************************
@@ -19,7 +19,7 @@ namespace HaikuNote
         //***********************************************************
         private void button1_Click(object sender, EventArgs e)
         {
-            Program._Serch = textBox1.Text;
+            Program._Search = textBox1.Text;
             this.DialogResult = DialogResult.OK;
         }
     }

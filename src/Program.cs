@@ -11,7 +11,7 @@ namespace HaikuNote
         //***********************************************************
         public static DataSet Dx = new DataSet();   // 俳句・短歌データ
         public static DataGridViewRow dRow_x;       // Form2に渡す選択行
-        public static string _Serch;                // Form4の検索文字列（キャンセル時はnull）
+        public static string _Search;                // Form4の検索文字列（キャンセル時はnull）
 
         //***********************************************************
         // はい／いいえの確認表示                                   *
